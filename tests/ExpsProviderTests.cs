@@ -1,11 +1,12 @@
 using Plugin.Recipe.AtmosphericPlasma.Models;
 using Plugin.Recipe.AtmosphericPlasma.Services;
+using SDM.Plugin.SDK.Exps;
 
 namespace Plugin.Recipe.AtmosphericPlasma.Tests;
 
 public class ExpsProviderTests
 {
-    private readonly SDM.Plugin.SDK.Exps.ProductExpsDef _def = new ExpsProvider().Def;
+    private readonly ProductExpsDef _def = new ExpsProvider().Def;
 
     [Fact]
     public void ProductAndPackUseTheRecipeProfileId()
